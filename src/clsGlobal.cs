@@ -4,7 +4,7 @@ namespace Demo
 	internal static class clsGlobal
 	{
 		/// <summary>
-		/// Null until either dialog button is first clicked; empty means cancelled.
+		/// Emptied before the picker is shown and filled only by its OK; empty means cancelled or closed.
 		/// </summary>
 		public static string returnValue;
 	}

@@ -84,6 +84,7 @@ public class frmLinkStyleSheet : Form
     // The picker is a shared default instance, so its text is cleared here; otherwise the previous
     // add or edit address would show.
     frmSelectFile.Default.txtURL.Text = "";
+    clsGlobal.returnValue = "";
     frmSelectFile.Default.ShowDialog();
     // Only a non-empty return value is added; duplicates are not checked and can appear twice.
     if (clsGlobal.returnValue.Length > 0)
@@ -122,6 +123,7 @@ public class frmLinkStyleSheet : Form
     }
 
     frmSelectFile.Default.txtURL.Text = lstURL.SelectedItem.ToString();
+    clsGlobal.returnValue = "";
     frmSelectFile.Default.ShowDialog();
     // An empty return value is read as no choice, so the entry keeps its old text.
     if (clsGlobal.returnValue.Length > 0)

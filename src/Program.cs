@@ -1,0 +1,16 @@
+using System.Windows.Forms;
+
+namespace Demo;
+internal static class Program
+{
+  /// <summary>
+  /// The main entry point for the application.
+  /// </summary>
+  [STAThread]
+  private static void Main()
+  {
+    Application.EnableVisualStyles();
+    Application.SetCompatibleTextRenderingDefault(false);
+    Application.Run(frmMain.Default);
+  }
+}
