@@ -85,7 +85,13 @@ public class frmLinkStyleSheet : Form
     // add or edit address would show.
     frmSelectFile.Default.txtURL.Text = "";
     clsGlobal.returnValue = "";
-    frmSelectFile.Default.ShowDialog();
+    // A closed modal form is only hidden, so the picker is disposed here; the next access builds a
+    // fresh one.
+    using (frmSelectFile picker = frmSelectFile.Default)
+    {
+      picker.ShowDialog();
+    }
+
     // Only a non-empty return value is added; duplicates are not checked and can appear twice.
     if (clsGlobal.returnValue.Length > 0)
     {
@@ -124,7 +130,11 @@ public class frmLinkStyleSheet : Form
 
     frmSelectFile.Default.txtURL.Text = lstURL.SelectedItem.ToString();
     clsGlobal.returnValue = "";
-    frmSelectFile.Default.ShowDialog();
+    using (frmSelectFile picker = frmSelectFile.Default)
+    {
+      picker.ShowDialog();
+    }
+
     // An empty return value is read as no choice, so the entry keeps its old text.
     if (clsGlobal.returnValue.Length > 0)
     {

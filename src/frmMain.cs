@@ -54,7 +54,12 @@ public class frmMain : Form
 
   private void mnuLinkStyleSheet_Click(object? sender, EventArgs e)
   {
-    frmLinkStyleSheet.Default.ShowDialog();
+    // A closed modal form is only hidden, so the dialog is disposed here; the next access builds a
+    // fresh one.
+    using (frmLinkStyleSheet dialog = frmLinkStyleSheet.Default)
+    {
+      dialog.ShowDialog();
+    }
   }
 
   #endregion

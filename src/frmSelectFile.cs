@@ -135,7 +135,7 @@ namespace Demo
 		/// </summary>
 		private void btnBrowse_Click(object sender, EventArgs e)
 		{
-			OpenFileDialog file = new OpenFileDialog();
+			using OpenFileDialog file = new OpenFileDialog();
 			file.FileName = "";
 			file.Filter = "CSS Files(*.css)|*.css";
 			file.FilterIndex = 8;
